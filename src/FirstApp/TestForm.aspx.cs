@@ -29,6 +29,7 @@ namespace FirstApp
             // [{"Name":"Alex","Address":"India","Age":20},{"Name":"Sam",...}], a label followed by
             // a JSON array.
             string gridSource = "gridSource: " + js.Serialize(myData);
+            form1.Controls.Add(new LiteralControl(gridSource));
         }
     }
 
