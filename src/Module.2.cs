@@ -2111,7 +2111,7 @@ internal unsafe partial class Module
             case 257u:
                 WindowSetVariable(window, 24, (int)wParam);
                 return 0;
-            case 273u:
+            case 274u:
                 if (wParam == 61760u || wParam == 61808u)
                 {
                     return 0;
