@@ -250,7 +250,7 @@ internal unsafe partial class Module
     /// <summary>
     /// std.m layout: characters inline at 4 (16 bytes) or a heap pointer there, size at 20,
     /// capacity at 24. A capacity of 15 means the inline buffer holds up to 15 characters plus NUL.
-    /// The object is made a valid empty string before tk reads or writes it.
+    /// The object is made a valid empty string before StringAssign reads or writes it.
     /// </summary>
     [SpecialName]
     public static std.m* StringConstruct(std.m* self, std.m* _Right)
@@ -258,7 +258,7 @@ internal unsafe partial class Module
         *(int*)((byte*)self + 24) = 15;
         *(int*)((byte*)self + 20) = 0;
         *((sbyte*)self + 4) = 0;
-        tk(self, _Right, 0u, uint.MaxValue);
+        StringAssign(self, _Right, 0u, uint.MaxValue);
         return self;
     }
 
@@ -399,10 +399,11 @@ internal unsafe partial class Module
             return false;
         }
         // 1073741823 is the largest count whose byte size still fits in uint: 1073741823 * 4 =
-        // 4294967292, while 1073741824 * 4 wraps to 0. Larger counts go to ui before the multiply.
+        // 4294967292, while 1073741824 * 4 wraps to 0. Larger counts go to
+        // UIntVectorThrowLengthError before the multiply.
         if (1073741823u < _Capacity)
         {
-            ui(self);
+            UIntVectorThrowLengthError(self);
         }
         uint byteCount = _Capacity * 4u;
         int block = (int)@new(byteCount);
@@ -523,7 +524,7 @@ internal unsafe partial class Module
         *(int*)((byte*)self + 20) = 0;
         *((sbyte*)self + 4) = 0;
         uint length = strlen(_Ptr);
-        tk(self, _Ptr, length);
+        StringAssign(self, _Ptr, length);
         return self;
     }
 
@@ -554,7 +555,7 @@ internal unsafe partial class Module
     public static std.m* StringAssign(std.m* self, sbyte* _Ptr)
     {
         uint length = strlen(_Ptr);
-        return tk(self, _Ptr, length);
+        return StringAssign(self, _Ptr, length);
     }
 
     [SpecialName]
@@ -715,7 +716,7 @@ internal unsafe partial class Module
     {
         int implementation = *(int*)_Right;
         *(int*)self = implementation;
-        vm(implementation);
+        LocaleIncref(implementation);
         return self;
     }
 
@@ -775,12 +776,12 @@ internal unsafe partial class Module
     }
 
     /// <summary>
-    /// Key codes outside 0 to 255 return false instead of reading past the 256-byte table. adc runs
-    /// before every read of input state here.
+    /// Key codes outside 0 to 255 return false instead of reading past the 256-byte table.
+    /// WindowUpdate runs before every read of input state here.
     /// </summary>
     public static bool WindowIsKey(GENTS.Window* self, int val)
     {
-        adc(self);
+        WindowUpdate(self);
         if (val >= 0 && val <= 255)
         {
             return *((byte*)self + val + 18) != 0;
@@ -880,7 +881,7 @@ internal unsafe partial class Module
 
     public static void CubeGridDestruct(GENTS.CUBE_GRID* self)
     {
-        sd(self);
+        CubeGridFreeMemory(self);
     }
 
     [SpecialName]
@@ -929,27 +930,28 @@ internal unsafe partial class Module
     public static std.m* StringAssignOperator(std.m* self, sbyte* _Ptr)
     {
         uint length = strlen(_Ptr);
-        return tk(self, _Ptr, length);
+        return StringAssign(self, _Ptr, length);
     }
 
     /// <summary>
-    /// The head node from xh is stored at 4. The element count at 8 starts at 0, which is what
-    /// TexturePointersEmpty tests.
+    /// The head node from TexturePointersBuyNode is stored at 4. The element count at 8 starts at
+    /// 0, which is what TexturePointersEmpty tests.
     /// </summary>
     [SpecialName]
     public static std.au* TexturePointersConstruct(std.au* self)
     {
-        *(int*)((byte*)self + 4) = (int)xh(self);
+        *(int*)((byte*)self + 4) = (int)TexturePointersBuyNode(self);
         *(int*)((byte*)self + 8) = 0;
         return self;
     }
 
     /// <summary>
-    /// xe runs while the head is still valid, then the head is freed and its field zeroed.
+    /// TexturePointersClear runs while the head is still valid, then the head is freed and its
+    /// field zeroed.
     /// </summary>
     public static void TexturePointersDestruct(std.au* self)
     {
-        xe(self);
+        TexturePointersClear(self);
         delete((void*)*(int*)((byte*)self + 4));
         *(int*)((byte*)self + 4) = 0;
     }
@@ -969,7 +971,7 @@ internal unsafe partial class Module
 
     public static void TexturePointersTidy(std.au* self)
     {
-        xe(self);
+        TexturePointersClear(self);
         delete((void*)*(int*)((byte*)self + 4));
         *(int*)((byte*)self + 4) = 0;
     }
@@ -1186,13 +1188,13 @@ internal unsafe partial class Module
     }
 
     /// <summary>
-    /// Bytes per pixel follow the alpha flag acj writes: 4 with alpha, 3 without. They are set even
-    /// when loading fails.
+    /// Bytes per pixel follow the alpha flag LoadTga writes: 4 with alpha, 3 without. They are set
+    /// even when loading fails.
     /// </summary>
     public static bool ImageCreateTga(GENTS.Image* self, sbyte* fname)
     {
         bool* hasAlpha = (bool*)((byte*)self + 16);
-        bool loaded = acj(fname, (int*)((byte*)self + 4), (int*)((byte*)self + 8), hasAlpha, (byte**)self);
+        bool loaded = LoadTga(fname, (int*)((byte*)self + 4), (int*)((byte*)self + 8), hasAlpha, (byte**)self);
         int bytesPerPixel;
         if (*(byte*)hasAlpha == 0)
         {
@@ -1208,13 +1210,13 @@ internal unsafe partial class Module
 
     /// <summary>
     /// PCX data is treated as 3 bytes per pixel with no alpha, and the TGA flag is cleared before
-    /// zo runs.
+    /// LoadPcx runs.
     /// </summary>
     public static bool ImageCreatePcx(GENTS.Image* self, sbyte* fname)
     {
         *((sbyte*)self + 16) = 0;
         *(int*)((byte*)self + 12) = 3;
-        return zo(fname, (int*)((byte*)self + 4), (int*)((byte*)self + 8), (byte**)self);
+        return LoadPcx(fname, (int*)((byte*)self + 4), (int*)((byte*)self + 8), (byte**)self);
     }
 
     /// <summary>
@@ -1235,7 +1237,7 @@ internal unsafe partial class Module
         }
         int length = (int)strlen(fname);
         // Compares the last three characters, case-insensitively, with TGA and then PCX. Any other
-        // name goes to yg.
+        // name goes to ImageCreateOther.
         if (toupper(fname[length - 3]) == 84 && toupper(fname[length - 2]) == 71 && toupper(fname[length - 1]) == 65)
         {
             return ImageCreateTga(self, fname);
@@ -1244,17 +1246,17 @@ internal unsafe partial class Module
         {
             return ImageCreatePcx(self, fname);
         }
-        return yg(self, fname);
+        return ImageCreateOther(self, fname);
     }
 
     public static std.m* StringAssignOperator(std.m* self, std.m* _Right)
     {
-        return tk(self, _Right, 0u, uint.MaxValue);
+        return StringAssign(self, _Right, 0u, uint.MaxValue);
     }
 
     public static std.m* StringAssign(std.m* self, std.m* _Right)
     {
-        return tk(self, _Right, 0u, uint.MaxValue);
+        return StringAssign(self, _Right, 0u, uint.MaxValue);
     }
 
     /// <summary>
@@ -1288,14 +1290,14 @@ internal unsafe partial class Module
 
     public static void WindowGetMousePos(GENTS.Window* self, int* x, int* y)
     {
-        adc(self);
+        WindowUpdate(self);
         *x = *(int*)((byte*)self + 8);
         *y = *(int*)((byte*)self + 12);
     }
 
     public static void WindowGetMouseState(GENTS.Window* self, bool* left, bool* right)
     {
-        adc(self);
+        WindowUpdate(self);
         *(byte*)left = *((byte*)self + 16);
         *(byte*)right = *((byte*)self + 17);
     }
@@ -1306,7 +1308,7 @@ internal unsafe partial class Module
     /// </summary>
     public static bool* WindowGetKeyStates(GENTS.Window* self)
     {
-        adc(self);
+        WindowUpdate(self);
         return (bool*)((byte*)self + 18);
     }
 
@@ -1333,15 +1335,15 @@ internal unsafe partial class Module
     }
 
     /// <summary>
-    /// result is raw memory supplied by the caller, so it is made an empty string before tk copies
-    /// the string at offset 28 into it.
+    /// result is raw memory supplied by the caller, so it is made an empty string before
+    /// StringAssign copies the string at offset 28 into it.
     /// </summary>
     public static std.m* ExceptionGetErrorString(GENTS.NeHeException* self, std.m* result)
     {
         *(int*)((byte*)result + 24) = 15;
         *(int*)((byte*)result + 20) = 0;
         *((sbyte*)result + 4) = 0;
-        tk(result, (std.m*)((byte*)self + 28), 0u, uint.MaxValue);
+        StringAssign(result, (std.m*)((byte*)self + 28), 0u, uint.MaxValue);
         return result;
     }
 
@@ -1350,7 +1352,7 @@ internal unsafe partial class Module
         *(int*)((byte*)result + 24) = 15;
         *(int*)((byte*)result + 20) = 0;
         *((sbyte*)result + 4) = 0;
-        tk(result, (std.m*)self, 0u, uint.MaxValue);
+        StringAssign(result, (std.m*)self, 0u, uint.MaxValue);
         return result;
     }
 
@@ -1373,15 +1375,15 @@ internal unsafe partial class Module
     }
 
     /// <summary>
-    /// The window field is read again after zj, because zj receives self and may change it.
-    /// WindowNullify detaches and destroys the HWND before the memory is freed, so no message can
-    /// reach a freed Window.
+    /// The window field is read again after OpenGLShutdown, because OpenGLShutdown receives self
+    /// and may change it. WindowNullify detaches and destroys the HWND before the memory is freed,
+    /// so no message can reach a freed Window.
     /// </summary>
     public static void OpenGLDestruct(GENTS.OpenGL* self)
     {
         if (*(int*)((byte*)self + 28) != 0)
         {
-            zj(self);
+            OpenGLShutdown(self);
         }
         uint windowAddress = *(uint*)((byte*)self + 28);
         if (windowAddress != 0u)
@@ -1446,13 +1448,13 @@ internal unsafe partial class Module
 
     public static std.m* StringAppendOperator(std.m* self, std.m* _Right)
     {
-        return zm(self, _Right, 0u, uint.MaxValue);
+        return StringAppend(self, _Right, 0u, uint.MaxValue);
     }
 
     public static std.m* StringAppendOperator(std.m* self, sbyte* _Ptr)
     {
         uint length = strlen(_Ptr);
-        return zm(self, _Ptr, length);
+        return StringAppend(self, _Ptr, length);
     }
 
     public static sbyte* StringBuffer(std.m* self)
@@ -1466,13 +1468,13 @@ internal unsafe partial class Module
 
     public static std.m* StringAppend(std.m* self, std.m* _Right)
     {
-        return zm(self, _Right, 0u, uint.MaxValue);
+        return StringAppend(self, _Right, 0u, uint.MaxValue);
     }
 
     public static std.m* StringAppend(std.m* self, sbyte* _Ptr)
     {
         uint length = strlen(_Ptr);
-        return zm(self, _Ptr, length);
+        return StringAppend(self, _Ptr, length);
     }
 
     /// <summary>
@@ -1908,7 +1910,7 @@ internal unsafe partial class Module
     {
         *(int*)self = (int)_Nextarg;
         *(int*)((byte*)self + 4) = (int)_Prevarg;
-        abb((GENTS.TextureType*)((byte*)self + 8), _Myvalarg);
+        TextureTypeConstruct((GENTS.TextureType*)((byte*)self + 8), _Myvalarg);
         return self;
     }
 
@@ -2187,15 +2189,15 @@ internal unsafe partial class Module
 
     /// <summary>
     /// Style 0x90000000 is WS_POPUP | WS_VISIBLE: no border or caption. The size and instance are
-    /// stored before creation. A zero from ade returns false before any window exists. The Window
-    /// pointer is attached only after the window has been shown.
+    /// stored before creation. A zero from WindowRegisterClass returns false before any window
+    /// exists. The Window pointer is attached only after the window has been shown.
     /// </summary>
     public static bool WindowCreateFullscreen(GENTS.Window* self, int x, int y, int wid, int hit, sbyte* name)
     {
         *(int*)self = wid;
         *(int*)((byte*)self + 4) = hit;
         *(int*)((byte*)self + 280) = (int)GetModuleHandleA(null);
-        if (ade(self, name) == 0)
+        if (WindowRegisterClass(self, name) == 0)
         {
             return false;
         }
@@ -2220,7 +2222,7 @@ internal unsafe partial class Module
         *(int*)self = wid;
         *(int*)((byte*)self + 4) = hit;
         *(int*)((byte*)self + 280) = (int)GetModuleHandleA(null);
-        if (ade(self, name) == 0)
+        if (WindowRegisterClass(self, name) == 0)
         {
             return false;
         }
@@ -2840,14 +2842,14 @@ internal unsafe partial class Module
 
     /// <summary>
     /// fovy is in degrees. top = n * tan(fovy / 2): fovy 90 and n 1 give top 1, and an aspect of
-    /// 1.5 then puts right at 1.5. afl receives left, right, bottom, top, near and far in that
-    /// order.
+    /// 1.5 then puts right at 1.5. Matrix4x4SetFrustum receives left, right, bottom, top, near and
+    /// far in that order.
     /// </summary>
     public static void Matrix4x4SetPerspective(MATRIX4X4* self, float fovy, float aspect, float n, float f)
     {
         float top = (float)Math.Tan((double)(fovy * 0.017453292f * 0.5f)) * n;
         float bottom = -top;
-        afl(self, bottom * aspect, top * aspect, bottom, top, n, f);
+        Matrix4x4SetFrustum(self, bottom * aspect, top * aspect, bottom, top, n, f);
     }
 
     /// <summary>
