@@ -234,7 +234,7 @@ internal unsafe partial class Module
     /// </summary>
     public static sbyte* LogicErrorWhat(std.logic_error* self)
     {
-        return StringCStr((std.m*)((byte*)self + 12));
+        return StringCStr((std.String*)((byte*)self + 12));
     }
 
     public static void DisplayListEnd(GENTS.DisplayList* self)
@@ -248,12 +248,12 @@ internal unsafe partial class Module
     }
 
     /// <summary>
-    /// std.m layout: characters inline at 4 (16 bytes) or a heap pointer there, size at 20,
+    /// std.String layout: characters inline at 4 (16 bytes) or a heap pointer there, size at 20,
     /// capacity at 24. A capacity of 15 means the inline buffer holds up to 15 characters plus NUL.
     /// The object is made a valid empty string before StringAssign reads or writes it.
     /// </summary>
     [SpecialName]
-    public static std.m* StringConstruct(std.m* self, std.m* _Right)
+    public static std.String* StringConstruct(std.String* self, std.String* _Right)
     {
         *(int*)((byte*)self + 24) = 15;
         *(int*)((byte*)self + 20) = 0;
@@ -262,7 +262,7 @@ internal unsafe partial class Module
         return self;
     }
 
-    public static void StringDestruct(std.m* self)
+    public static void StringDestruct(std.String* self)
     {
         if (16u <= *(uint*)((byte*)self + 24))
         {
@@ -278,7 +278,7 @@ internal unsafe partial class Module
     /// three zero means no storage.
     /// </summary>
     [SpecialName]
-    public static std.q* UIntVectorConstruct(std.q* self)
+    public static std.UIntVector* UIntVectorConstruct(std.UIntVector* self)
     {
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 8) = 0;
@@ -286,7 +286,7 @@ internal unsafe partial class Module
         return self;
     }
 
-    public static void UIntVectorDestruct(std.q* self)
+    public static void UIntVectorDestruct(std.UIntVector* self)
     {
         uint first = *(uint*)((byte*)self + 4);
         if (first != 0u)
@@ -302,7 +302,7 @@ internal unsafe partial class Module
     /// The byte gap shifted right by 2 is the element count: first 0x1000 and last 0x1010 are 16
     /// bytes, so 4 elements. A null first gives 0 without reading last.
     /// </summary>
-    public static uint UIntVectorSize(std.q* self)
+    public static uint UIntVectorSize(std.UIntVector* self)
     {
         uint first = *(uint*)((byte*)self + 4);
         if (first == 0u)
@@ -312,7 +312,7 @@ internal unsafe partial class Module
         return (uint)(*(int*)((byte*)self + 8) - (int)first >> 2);
     }
 
-    public static bool UIntVectorEmpty(std.q* self)
+    public static bool UIntVectorEmpty(std.UIntVector* self)
     {
         uint first = *(uint*)((byte*)self + 4);
         int size;
@@ -327,7 +327,7 @@ internal unsafe partial class Module
         return size == 0;
     }
 
-    public static void UIntVectorTidy(std.q* self)
+    public static void UIntVectorTidy(std.UIntVector* self)
     {
         uint first = *(uint*)((byte*)self + 4);
         if (first != 0u)
@@ -339,7 +339,7 @@ internal unsafe partial class Module
         *(int*)((byte*)self + 12) = 0;
     }
 
-    public static sbyte* StringCStr(std.m* self)
+    public static sbyte* StringCStr(std.String* self)
     {
         if (16u <= *(uint*)((byte*)self + 24))
         {
@@ -349,13 +349,13 @@ internal unsafe partial class Module
     }
 
     [SpecialName]
-    public static std.s* AllocatorValConstruct(std.s* self, std.o* _Al)
+    public static std.StringVal* StringValConstruct(std.StringVal* self, std.CharAllocator* _Al)
     {
         return self;
     }
 
     [SpecialName]
-    public static std.o* CharAllocatorConstruct(std.o* self, std.o* other)
+    public static std.CharAllocator* CharAllocatorConstruct(std.CharAllocator* self, std.CharAllocator* other)
     {
         return self;
     }
@@ -363,7 +363,7 @@ internal unsafe partial class Module
     /// <summary>
     /// Same arithmetic as size but against the end of storage at 12.
     /// </summary>
-    public static uint UIntVectorCapacity(std.q* self)
+    public static uint UIntVectorCapacity(std.UIntVector* self)
     {
         uint first = *(uint*)((byte*)self + 4);
         if (first == 0u)
@@ -373,13 +373,13 @@ internal unsafe partial class Module
         return (uint)(*(int*)((byte*)self + 12) - (int)first >> 2);
     }
 
-    public static std.q.iterator* UIntVectorBegin(std.q* self, std.q.iterator* result)
+    public static std.UIntVector.iterator* UIntVectorBegin(std.UIntVector* self, std.UIntVector.iterator* result)
     {
         *(int*)result = *(int*)((byte*)self + 4);
         return result;
     }
 
-    public static std.q.iterator* UIntVectorEnd(std.q* self, std.q.iterator* result)
+    public static std.UIntVector.iterator* UIntVectorEnd(std.UIntVector* self, std.UIntVector.iterator* result)
     {
         *(int*)result = *(int*)((byte*)self + 8);
         return result;
@@ -389,7 +389,7 @@ internal unsafe partial class Module
     /// Pointers are zeroed first, so a false return leaves a valid empty vector. A _Capacity of 0
     /// allocates nothing.
     /// </summary>
-    public static bool UIntVectorBuy(std.q* self, uint _Capacity)
+    public static bool UIntVectorBuy(std.UIntVector* self, uint _Capacity)
     {
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 8) = 0;
@@ -413,7 +413,7 @@ internal unsafe partial class Module
         return true;
     }
 
-    public static void UIntVectorRelease(std.q* self)
+    public static void UIntVectorRelease(std.UIntVector* self)
     {
         uint first = *(uint*)((byte*)self + 4);
         if (first != 0u)
@@ -428,36 +428,36 @@ internal unsafe partial class Module
     /// <summary>
     /// Returns the address one past the last filled element, _Ptr plus _Count elements.
     /// </summary>
-    public static uint* UIntVectorUfill(std.q* self, uint* _Ptr, uint _Count, uint* _Val)
+    public static uint* UIntVectorUfill(std.UIntVector* self, uint* _Ptr, uint _Count, uint* _Val)
     {
         std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-        FillN(_Ptr, _Count, _Val, (std.p*)self, tag);
+        FillN(_Ptr, _Count, _Val, (std.UIntAllocator*)self, tag);
         return (uint*)((byte*)_Ptr + (int)(_Count * 4u));
     }
 
     [SpecialName]
-    public static std.t* UIntVectorValConstruct(std.t* self, std.p* _Al)
+    public static std.UIntVectorVal* UIntVectorValConstruct(std.UIntVectorVal* self, std.UIntAllocator* _Al)
     {
         return self;
     }
 
     [SpecialName]
-    public static std.p* UIntAllocatorConstruct(std.p* self)
+    public static std.UIntAllocator* UIntAllocatorConstruct(std.UIntAllocator* self)
     {
         return self;
     }
 
-    public static uint* UIntVectorIteratorDeref(std.q.iterator* self)
+    public static uint* UIntVectorIteratorDeref(std.UIntVector.iterator* self)
     {
         return (uint*)*(int*)self;
     }
 
-    public static uint StringSize(std.m* self)
+    public static uint StringSize(std.String* self)
     {
         return *(uint*)((byte*)self + 20);
     }
 
-    public static sbyte* StringData(std.m* self)
+    public static sbyte* StringData(std.String* self)
     {
         if (16u <= *(uint*)((byte*)self + 24))
         {
@@ -466,27 +466,27 @@ internal unsafe partial class Module
         return (sbyte*)self + 4;
     }
 
-    public static void CharAllocatorDeallocate(std.o* self, sbyte* _Ptr, uint count)
+    public static void CharAllocatorDeallocate(std.CharAllocator* self, sbyte* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static uint UIntVectorMaxSize(std.q* self)
+    public static uint UIntVectorMaxSize(std.UIntVector* self)
     {
         return 1073741823u;
     }
 
-    public static void UIntVectorDestroy(std.q* self, uint* _First, uint* _Last)
+    public static void UIntVectorDestroy(std.UIntVector* self, uint* _First, uint* _Last)
     {
     }
 
     [SpecialName]
-    public static std.p* UIntAllocatorConstruct(std.p* self, std.p* other)
+    public static std.UIntAllocator* UIntAllocatorConstruct(std.UIntAllocator* self, std.UIntAllocator* other)
     {
         return self;
     }
 
-    public static void UIntAllocatorDeallocate(std.p* self, uint* _Ptr, uint count)
+    public static void UIntAllocatorDeallocate(std.UIntAllocator* self, uint* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -494,31 +494,31 @@ internal unsafe partial class Module
     /// <summary>
     /// Callers keep _Count within UIntAllocatorMaxSize so that _Count &lt;&lt; 2 does not wrap.
     /// </summary>
-    public static uint* UIntAllocatorAllocate(std.p* self, uint _Count)
+    public static uint* UIntAllocatorAllocate(std.UIntAllocator* self, uint _Count)
     {
         return (uint*)@new(_Count << 2);
     }
 
     [SpecialName]
-    public static std.q.iterator* UIntVectorIteratorConstruct(std.q.iterator* self, uint* _Ptr)
+    public static std.UIntVector.iterator* UIntVectorIteratorConstruct(std.UIntVector.iterator* self, uint* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
     }
 
-    public static std.q.iterator* UIntVectorIteratorAdvance(std.q.iterator* self, int _Off)
+    public static std.UIntVector.iterator* UIntVectorIteratorAdvance(std.UIntVector.iterator* self, int _Off)
     {
         *(int*)self = *(int*)self + (_Off << 2);
         return self;
     }
 
-    public static uint* UIntVectorConstIteratorDeref(std.q.const_iterator* self)
+    public static uint* UIntVectorConstIteratorDeref(std.UIntVector.const_iterator* self)
     {
         return (uint*)*(int*)self;
     }
 
     [SpecialName]
-    public static std.m* StringConstruct(std.m* self, sbyte* _Ptr)
+    public static std.String* StringConstruct(std.String* self, sbyte* _Ptr)
     {
         *(int*)((byte*)self + 24) = 15;
         *(int*)((byte*)self + 20) = 0;
@@ -528,48 +528,48 @@ internal unsafe partial class Module
         return self;
     }
 
-    public static uint StringMaxSize(std.m* self)
+    public static uint StringMaxSize(std.String* self)
     {
         return 4294967294u;
     }
 
-    public static uint UIntAllocatorMaxSize(std.p* self)
+    public static uint UIntAllocatorMaxSize(std.UIntAllocator* self)
     {
         return 1073741823u;
     }
 
     [SpecialName]
-    public static std.q.const_iterator* UIntVectorConstIteratorConstruct(std.q.const_iterator* self, uint* _Ptr)
+    public static std.UIntVector.const_iterator* UIntVectorConstIteratorConstruct(std.UIntVector.const_iterator* self, uint* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
     }
 
-    public static int UIntVectorConstIteratorDifference(std.q.const_iterator* self, std.q.const_iterator* _Right)
+    public static int UIntVectorConstIteratorDifference(std.UIntVector.const_iterator* self, std.UIntVector.const_iterator* _Right)
     {
         // The byte gap shifted by 2 is an element count. The arithmetic shift keeps the sign, so
         // it is negative when self comes before _Right.
         return *(int*)self - *(int*)_Right >> 2;
     }
 
-    public static std.m* StringAssign(std.m* self, sbyte* _Ptr)
+    public static std.String* StringAssign(std.String* self, sbyte* _Ptr)
     {
         uint length = strlen(_Ptr);
         return StringAssign(self, _Ptr, length);
     }
 
     [SpecialName]
-    public static std.o* CharAllocatorConstruct(std.o* self)
+    public static std.CharAllocator* CharAllocatorConstruct(std.CharAllocator* self)
     {
         return self;
     }
 
-    public static sbyte* CharAllocatorAllocate(std.o* self, uint _Count)
+    public static sbyte* CharAllocatorAllocate(std.CharAllocator* self, uint _Count)
     {
         return (sbyte*)@new(_Count);
     }
 
-    public static uint CharAllocatorMaxSize(std.o* self)
+    public static uint CharAllocatorMaxSize(std.CharAllocator* self)
     {
         return uint.MaxValue;
     }
@@ -578,7 +578,7 @@ internal unsafe partial class Module
     /// Tests the half-open range [data, data + size). A pointer to the terminator at data + size
     /// gives false.
     /// </summary>
-    public static bool StringIsInside(std.m* self, sbyte* _Ptr)
+    public static bool StringIsInside(std.String* self, sbyte* _Ptr)
     {
         sbyte* data;
         if (16u <= *(uint*)((byte*)self + 24))
@@ -599,20 +599,20 @@ internal unsafe partial class Module
         return false;
     }
 
-    public static void UninitializedFill(uint* _First, uint _Count, uint* _Val, std.p* _Al)
+    public static void UninitializedFill(uint* _First, uint _Count, uint* _Val, std.UIntAllocator* _Al)
     {
         std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
         FillN(_First, _Count, _Val, _Al, tag);
     }
 
-    public static void DestroyRange(uint* _First, uint* _Last, std.p* _Al)
+    public static void DestroyRange(uint* _First, uint* _Last, std.UIntAllocator* _Al)
     {
     }
 
-    public static uint* UIntVectorUcopy(std.q* self, uint* _First, uint* _Last, uint* _Ptr)
+    public static uint* UIntVectorUcopy(std.UIntVector* self, uint* _First, uint* _Last, uint* _Ptr)
     {
         std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-        return UninitializedCopy(_First, _Last, _Ptr, (std.p*)self, tag);
+        return UninitializedCopy(_First, _Last, _Ptr, (std.UIntAllocator*)self, tag);
     }
 
     public static void FillRange(uint* _First, uint* _Last, uint* _Val)
@@ -643,7 +643,7 @@ internal unsafe partial class Module
     /// <summary>
     /// The allocator and tag only pick this overload. A _Count of 0 writes nothing.
     /// </summary>
-    public static void FillN(uint* _First, uint _Count, uint* _Val, std.p* allocator, std._Scalar_ptr_iterator_tag tag)
+    public static void FillN(uint* _First, uint _Count, uint* _Val, std.UIntAllocator* allocator, std._Scalar_ptr_iterator_tag tag)
     {
         uint* target = _First;
         for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -653,11 +653,11 @@ internal unsafe partial class Module
         }
     }
 
-    public static void DestroyRange(uint* _First, uint* _Last, std.p* _Al, std._Scalar_ptr_iterator_tag tag)
+    public static void DestroyRange(uint* _First, uint* _Last, std.UIntAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    public static uint* UninitializedCopy(uint* _First, uint* _Last, uint* _Dest, std.p* _Al)
+    public static uint* UninitializedCopy(uint* _First, uint* _Last, uint* _Dest, std.UIntAllocator* _Al)
     {
         std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
         return UninitializedCopy(_First, _Last, _Dest, _Al, tag);
@@ -686,7 +686,7 @@ internal unsafe partial class Module
     /// <summary>
     /// Returns one past the last copied element. An empty range copies nothing and returns _Dest.
     /// </summary>
-    public static uint* UninitializedCopy(uint* _First, uint* _Last, uint* _Dest, std.p* allocator, std._Scalar_ptr_iterator_tag tag)
+    public static uint* UninitializedCopy(uint* _First, uint* _Last, uint* _Dest, std.UIntAllocator* allocator, std._Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)((_Last - _First) * 4);
         return (uint*)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
@@ -770,7 +770,7 @@ internal unsafe partial class Module
     }
 
     [SpecialName]
-    public static std.ar* NodeAllocatorConstruct(std.ar* self, std.ar* other)
+    public static std.TextureTypeAllocator* TextureTypeAllocatorConstruct(std.TextureTypeAllocator* self, std.TextureTypeAllocator* other)
     {
         return self;
     }
@@ -919,7 +919,7 @@ internal unsafe partial class Module
     }
 
     [SpecialName]
-    public static std.m* StringConstruct(std.m* self)
+    public static std.String* StringConstruct(std.String* self)
     {
         *(int*)((byte*)self + 24) = 15;
         *(int*)((byte*)self + 20) = 0;
@@ -927,7 +927,7 @@ internal unsafe partial class Module
         return self;
     }
 
-    public static std.m* StringAssignOperator(std.m* self, sbyte* _Ptr)
+    public static std.String* StringAssignOperator(std.String* self, sbyte* _Ptr)
     {
         uint length = strlen(_Ptr);
         return StringAssign(self, _Ptr, length);
@@ -938,7 +938,7 @@ internal unsafe partial class Module
     /// 0, which is what TexturePointersEmpty tests.
     /// </summary>
     [SpecialName]
-    public static std.au* TexturePointersConstruct(std.au* self)
+    public static std.TexturePointers* TexturePointersConstruct(std.TexturePointers* self)
     {
         *(int*)((byte*)self + 4) = (int)TexturePointersBuyNode(self);
         *(int*)((byte*)self + 8) = 0;
@@ -949,7 +949,7 @@ internal unsafe partial class Module
     /// TexturePointersClear runs while the head is still valid, then the head is freed and its
     /// field zeroed.
     /// </summary>
-    public static void TexturePointersDestruct(std.au* self)
+    public static void TexturePointersDestruct(std.TexturePointers* self)
     {
         TexturePointersClear(self);
         delete((void*)*(int*)((byte*)self + 4));
@@ -959,17 +959,17 @@ internal unsafe partial class Module
     /// <summary>
     /// Node layout: next pointer at 0, previous pointer at 4, value from 8.
     /// </summary>
-    public static std.av._Node** NodeNext(std.av._Node* _Pnode)
+    public static std.TexturePointersNod._Node** NodeNext(std.TexturePointersNod._Node* _Pnode)
     {
-        return (std.av._Node**)_Pnode;
+        return (std.TexturePointersNod._Node**)_Pnode;
     }
 
-    public static std.av._Node** NodePrev(std.av._Node* _Pnode)
+    public static std.TexturePointersNod._Node** NodePrev(std.TexturePointersNod._Node* _Pnode)
     {
-        return (std.av._Node**)((byte*)_Pnode + 4);
+        return (std.TexturePointersNod._Node**)((byte*)_Pnode + 4);
     }
 
-    public static void TexturePointersTidy(std.au* self)
+    public static void TexturePointersTidy(std.TexturePointers* self)
     {
         TexturePointersClear(self);
         delete((void*)*(int*)((byte*)self + 4));
@@ -977,43 +977,43 @@ internal unsafe partial class Module
     }
 
     [SpecialName]
-    public static std.aw* TreeAllocatorConstruct(std.aw* self, std.ar* _Al)
+    public static std.TexturePointersPtr* TexturePointersPtrConstruct(std.TexturePointersPtr* self, std.TextureTypeAllocator* _Al)
     {
         return self;
     }
 
     [SpecialName]
-    public static std.ar* NodeAllocatorConstruct(std.ar* self)
+    public static std.TextureTypeAllocator* TextureTypeAllocatorConstruct(std.TextureTypeAllocator* self)
     {
         return self;
     }
 
-    public static void NodeAllocatorDeallocate(std.ax* self, std.av._Node* _Ptr, uint count)
+    public static void NodeAllocatorDeallocate(std.NodeAllocator* self, std.TexturePointersNod._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    public static void NodeAllocatorDestroy(std.ax* self, std.av._Node* _Ptr)
+    public static void NodeAllocatorDestroy(std.NodeAllocator* self, std.TexturePointersNod._Node* _Ptr)
     {
         NodeDestruct(_Ptr);
     }
 
     [SpecialName]
-    public static std.ay* TreeValConstruct(std.ay* self, std.ar* _Al)
+    public static std.TexturePointersVal* TexturePointersValConstruct(std.TexturePointersVal* self, std.TextureTypeAllocator* _Al)
     {
         return self;
     }
 
-    public static std.av._Node* NodeAllocatorAllocate(std.ax* self, uint _Count)
+    public static std.TexturePointersNod._Node* NodeAllocatorAllocate(std.NodeAllocator* self, uint _Count)
     {
         // Each node takes 52 bytes: the two links plus the value starting at offset 8.
-        return (std.av._Node*)@new(_Count * 52u);
+        return (std.TexturePointersNod._Node*)@new(_Count * 52u);
     }
 
     /// <summary>
     /// A null _Ptr writes nothing.
     /// </summary>
-    public static void NodePointerAllocatorConstructElement(std.az* self, std.av._Node** _Ptr, std.av._Node** _Val)
+    public static void NodePointerAllocatorConstructElement(std.NodePointerAllocator* self, std.TexturePointersNod._Node** _Ptr, std.TexturePointersNod._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -1021,33 +1021,33 @@ internal unsafe partial class Module
         }
     }
 
-    public static void NodePointerAllocatorDestroyElement(std.az* self, std.av._Node** _Ptr)
+    public static void NodePointerAllocatorDestroyElement(std.NodePointerAllocator* self, std.TexturePointersNod._Node** _Ptr)
     {
     }
 
     [SpecialName]
-    public static std.av* TreeConstruct(std.av* self, std.ar* _Al)
+    public static std.TexturePointersNod* TexturePointersNodConstruct(std.TexturePointersNod* self, std.TextureTypeAllocator* _Al)
     {
         return self;
     }
 
-    public static void NodeDestroy(std.av._Node* _Ptr)
+    public static void NodeDestroy(std.TexturePointersNod._Node* _Ptr)
     {
         NodeDestruct(_Ptr);
     }
 
     [SpecialName]
-    public static std.az* NodePointerAllocatorConstruct(std.az* self, std.ar* other)
+    public static std.NodePointerAllocator* NodePointerAllocatorConstruct(std.NodePointerAllocator* self, std.TextureTypeAllocator* other)
     {
         return self;
     }
 
-    public static std.av._Node* NodeAllocate(uint _Count, std.av._Node* hint)
+    public static std.TexturePointersNod._Node* NodeAllocate(uint _Count, std.TexturePointersNod._Node* hint)
     {
-        return (std.av._Node*)@new(_Count * 52u);
+        return (std.TexturePointersNod._Node*)@new(_Count * 52u);
     }
 
-    public static void NodePointerConstruct(std.av._Node** _Ptr, std.av._Node** _Val)
+    public static void NodePointerConstruct(std.TexturePointersNod._Node** _Ptr, std.TexturePointersNod._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -1055,12 +1055,12 @@ internal unsafe partial class Module
         }
     }
 
-    public static void NodePointerDestroy(std.av._Node** _Ptr)
+    public static void NodePointerDestroy(std.TexturePointersNod._Node** _Ptr)
     {
     }
 
     [SpecialName]
-    public static std.ax* NodeAllocatorFromOther(std.ax* self, std.ar* other)
+    public static std.NodeAllocator* NodeAllocatorFromOther(std.NodeAllocator* self, std.TextureTypeAllocator* other)
     {
         return self;
     }
@@ -1069,7 +1069,7 @@ internal unsafe partial class Module
     /// Bit 0 of flags frees the node after its value is destroyed. With bit 0 clear, only the
     /// value's string is released.
     /// </summary>
-    public static void* NodeScalarDeletingDestruct(std.av._Node* self, uint flags)
+    public static void* NodeScalarDeletingDestruct(std.TexturePointersNod._Node* self, uint flags)
     {
         NodeDestruct(self);
         if ((flags & 1u) != 0u)
@@ -1080,10 +1080,10 @@ internal unsafe partial class Module
     }
 
     /// <summary>
-    /// The value at node + 8 starts with a string in the std.m layout, so its capacity is at node +
-    /// 32 and its heap pointer at node + 12. The next and previous links are left untouched.
+    /// The value at node + 8 starts with a string in the std.String layout, so its capacity is at
+    /// node + 32 and its heap pointer at node + 12. The next and previous links are left untouched.
     /// </summary>
-    public static void NodeDestruct(std.av._Node* self)
+    public static void NodeDestruct(std.TexturePointersNod._Node* self)
     {
         byte* value = (byte*)self + 8;
         int* capacity = (int*)(value + 24);
@@ -1249,12 +1249,12 @@ internal unsafe partial class Module
         return ImageCreateOther(self, fname);
     }
 
-    public static std.m* StringAssignOperator(std.m* self, std.m* _Right)
+    public static std.String* StringAssignOperator(std.String* self, std.String* _Right)
     {
         return StringAssign(self, _Right, 0u, uint.MaxValue);
     }
 
-    public static std.m* StringAssign(std.m* self, std.m* _Right)
+    public static std.String* StringAssign(std.String* self, std.String* _Right)
     {
         return StringAssign(self, _Right, 0u, uint.MaxValue);
     }
@@ -1326,8 +1326,8 @@ internal unsafe partial class Module
     }
 
     /// <summary>
-    /// NeHeException layout: the text string at 0, a second string at 28 (a std.m takes 28 bytes),
-    /// and the error type at 56.
+    /// NeHeException layout: the text string at 0, a second string at 28 (a std.String takes 28
+    /// bytes), and the error type at 56.
     /// </summary>
     public static int ExceptionGetErrorType(GENTS.NeHeException* self)
     {
@@ -1338,21 +1338,21 @@ internal unsafe partial class Module
     /// result is raw memory supplied by the caller, so it is made an empty string before
     /// StringAssign copies the string at offset 28 into it.
     /// </summary>
-    public static std.m* ExceptionGetErrorString(GENTS.NeHeException* self, std.m* result)
+    public static std.String* ExceptionGetErrorString(GENTS.NeHeException* self, std.String* result)
     {
         *(int*)((byte*)result + 24) = 15;
         *(int*)((byte*)result + 20) = 0;
         *((sbyte*)result + 4) = 0;
-        StringAssign(result, (std.m*)((byte*)self + 28), 0u, uint.MaxValue);
+        StringAssign(result, (std.String*)((byte*)self + 28), 0u, uint.MaxValue);
         return result;
     }
 
-    public static std.m* ExceptionGetErrorText(GENTS.NeHeException* self, std.m* result)
+    public static std.String* ExceptionGetErrorText(GENTS.NeHeException* self, std.String* result)
     {
         *(int*)((byte*)result + 24) = 15;
         *(int*)((byte*)result + 20) = 0;
         *((sbyte*)result + 4) = 0;
-        StringAssign(result, (std.m*)self, 0u, uint.MaxValue);
+        StringAssign(result, (std.String*)self, 0u, uint.MaxValue);
         return result;
     }
 
@@ -1446,18 +1446,18 @@ internal unsafe partial class Module
         glLoadIdentity();
     }
 
-    public static std.m* StringAppendOperator(std.m* self, std.m* _Right)
+    public static std.String* StringAppendOperator(std.String* self, std.String* _Right)
     {
         return StringAppend(self, _Right, 0u, uint.MaxValue);
     }
 
-    public static std.m* StringAppendOperator(std.m* self, sbyte* _Ptr)
+    public static std.String* StringAppendOperator(std.String* self, sbyte* _Ptr)
     {
         uint length = strlen(_Ptr);
         return StringAppend(self, _Ptr, length);
     }
 
-    public static sbyte* StringBuffer(std.m* self)
+    public static sbyte* StringBuffer(std.String* self)
     {
         if (16u <= *(uint*)((byte*)self + 24))
         {
@@ -1466,12 +1466,12 @@ internal unsafe partial class Module
         return (sbyte*)self + 4;
     }
 
-    public static std.m* StringAppend(std.m* self, std.m* _Right)
+    public static std.String* StringAppend(std.String* self, std.String* _Right)
     {
         return StringAppend(self, _Right, 0u, uint.MaxValue);
     }
 
-    public static std.m* StringAppend(std.m* self, sbyte* _Ptr)
+    public static std.String* StringAppend(std.String* self, sbyte* _Ptr)
     {
         uint length = strlen(_Ptr);
         return StringAppend(self, _Ptr, length);
@@ -1793,7 +1793,7 @@ internal unsafe partial class Module
         }
     }
 
-    public static uint StringLength(std.m* self)
+    public static uint StringLength(std.String* self)
     {
         return *(uint*)((byte*)self + 20);
     }
@@ -1837,13 +1837,13 @@ internal unsafe partial class Module
         }
     }
 
-    public static std.au.iterator* TexturePointersBegin(std.au* self, std.au.iterator* result)
+    public static std.TexturePointers.iterator* TexturePointersBegin(std.TexturePointers* self, std.TexturePointers.iterator* result)
     {
         *(int*)result = *(int*)((byte*)self + 4);
         return result;
     }
 
-    public static bool TexturePointersEmpty(std.au* self)
+    public static bool TexturePointersEmpty(std.TexturePointers* self)
     {
         return *(int*)((byte*)self + 8) == 0;
     }
@@ -1851,62 +1851,62 @@ internal unsafe partial class Module
     /// <summary>
     /// The iterator holds a node pointer. The value begins 8 bytes in, past the two links.
     /// </summary>
-    public static GENTS.TextureType* TexturePointersIteratorDeref(std.au.iterator* self)
+    public static GENTS.TextureType* TexturePointersIteratorDeref(std.TexturePointers.iterator* self)
     {
         return (GENTS.TextureType*)(*(int*)self + 8);
     }
 
-    public static GENTS.TextureType* TexturePointersIteratorArrow(std.au.iterator* self)
+    public static GENTS.TextureType* TexturePointersIteratorArrow(std.TexturePointers.iterator* self)
     {
         return (GENTS.TextureType*)(*(int*)self + 8);
     }
 
-    public static bool TexturePointersConstIteratorNotEqual(std.au.const_iterator* self, std.au.const_iterator* _Right)
+    public static bool TexturePointersConstIteratorNotEqual(std.TexturePointers.const_iterator* self, std.TexturePointers.const_iterator* _Right)
     {
         return *(int*)self != *(int*)_Right;
     }
 
     [SpecialName]
-    public static std.au.iterator* TexturePointersIteratorConstruct(std.au.iterator* self, std.av._Node* _Pnode)
+    public static std.TexturePointers.iterator* TexturePointersIteratorConstruct(std.TexturePointers.iterator* self, std.TexturePointersNod._Node* _Pnode)
     {
         *(int*)self = (int)_Pnode;
         return self;
     }
 
-    public static GENTS.TextureType* TexturePointersConstIteratorArrow(std.au.const_iterator* self)
+    public static GENTS.TextureType* TexturePointersConstIteratorArrow(std.TexturePointers.const_iterator* self)
     {
         return (GENTS.TextureType*)(*(int*)self + 8);
     }
 
-    public static bool TexturePointersConstIteratorEqual(std.au.const_iterator* self, std.au.const_iterator* _Right)
+    public static bool TexturePointersConstIteratorEqual(std.TexturePointers.const_iterator* self, std.TexturePointers.const_iterator* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
-    public static std.av._Node* TexturePointersConstIteratorNode(std.au.const_iterator* self)
+    public static std.TexturePointersNod._Node* TexturePointersConstIteratorNode(std.TexturePointers.const_iterator* self)
     {
-        return (std.av._Node*)*(int*)self;
+        return (std.TexturePointersNod._Node*)*(int*)self;
     }
 
-    public static GENTS.TextureType* NodeValue(std.av._Node* _Pnode)
+    public static GENTS.TextureType* NodeValue(std.TexturePointersNod._Node* _Pnode)
     {
         return (GENTS.TextureType*)((byte*)_Pnode + 8);
     }
 
     [SpecialName]
-    public static std.au.const_iterator* TexturePointersConstIteratorConstruct(std.au.const_iterator* self, std.av._Node* _Pnode)
+    public static std.TexturePointers.const_iterator* TexturePointersConstIteratorConstruct(std.TexturePointers.const_iterator* self, std.TexturePointersNod._Node* _Pnode)
     {
         *(int*)self = (int)_Pnode;
         return self;
     }
 
-    public static uint TexturePointersMaxSize(std.au* self)
+    public static uint TexturePointersMaxSize(std.TexturePointers* self)
     {
         return 97612893u;
     }
 
     [SpecialName]
-    public static std.av._Node* NodeConstruct(std.av._Node* self, std.av._Node* _Nextarg, std.av._Node* _Prevarg, GENTS.TextureType* _Myvalarg)
+    public static std.TexturePointersNod._Node* NodeConstruct(std.TexturePointersNod._Node* self, std.TexturePointersNod._Node* _Nextarg, std.TexturePointersNod._Node* _Prevarg, GENTS.TextureType* _Myvalarg)
     {
         *(int*)self = (int)_Nextarg;
         *(int*)((byte*)self + 4) = (int)_Prevarg;
@@ -1914,7 +1914,7 @@ internal unsafe partial class Module
         return self;
     }
 
-    public static uint NodeAllocatorMaxSize(std.ar* self)
+    public static uint TextureTypeAllocatorMaxSize(std.TextureTypeAllocator* self)
     {
         return 97612893u;
     }
@@ -1923,7 +1923,7 @@ internal unsafe partial class Module
     /// Compares the full stored lengths with memcmp, so embedded NULs count and "ab" differs from
     /// "ab" followed by a NUL.
     /// </summary>
-    public static bool StringEquals(std.m* _Left, std.m* _Right)
+    public static bool StringEquals(std.String* _Left, std.String* _Right)
     {
         uint rightSize = *(uint*)((byte*)_Right + 20);
         sbyte* rightData;
@@ -1938,7 +1938,7 @@ internal unsafe partial class Module
         return StringCompare(_Left, 0u, *(uint*)((byte*)_Left + 20), rightData, rightSize) == 0;
     }
 
-    public static int StringCompare(std.m* self, std.m* _Right)
+    public static int StringCompare(std.String* self, std.String* _Right)
     {
         uint rightSize = *(uint*)((byte*)_Right + 20);
         sbyte* rightData;
@@ -1959,7 +1959,7 @@ internal unsafe partial class Module
     /// compares 3 bytes equal, then returns -1. A memcmp difference is returned as it is, not
     /// reduced to -1 or 1.
     /// </summary>
-    public static int StringCompare(std.m* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    public static int StringCompare(std.String* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
     {
         if (*(uint*)((byte*)self + 20) < _Off)
         {
