@@ -430,8 +430,7 @@ internal unsafe partial class Module
     /// </summary>
     public static uint* UIntVectorUfill(std.UIntVector* self, uint* _Ptr, uint _Count, uint* _Val)
     {
-        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-        FillN(_Ptr, _Count, _Val, (std.UIntAllocator*)self, tag);
+        FillN(_Ptr, _Count, _Val, (std.UIntAllocator*)self, default(std._Scalar_ptr_iterator_tag));
         return (uint*)((byte*)_Ptr + (int)(_Count * 4u));
     }
 
@@ -601,8 +600,7 @@ internal unsafe partial class Module
 
     public static void UninitializedFill(uint* _First, uint _Count, uint* _Val, std.UIntAllocator* _Al)
     {
-        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-        FillN(_First, _Count, _Val, _Al, tag);
+        FillN(_First, _Count, _Val, _Al, default(std._Scalar_ptr_iterator_tag));
     }
 
     public static void DestroyRange(uint* _First, uint* _Last, std.UIntAllocator* _Al)
@@ -611,8 +609,7 @@ internal unsafe partial class Module
 
     public static uint* UIntVectorUcopy(std.UIntVector* self, uint* _First, uint* _Last, uint* _Ptr)
     {
-        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-        return UninitializedCopy(_First, _Last, _Ptr, (std.UIntAllocator*)self, tag);
+        return UninitializedCopy(_First, _Last, _Ptr, (std.UIntAllocator*)self, default(std._Scalar_ptr_iterator_tag));
     }
 
     public static void FillRange(uint* _First, uint* _Last, uint* _Val)
@@ -626,8 +623,7 @@ internal unsafe partial class Module
 
     public static uint* CopyBackward(uint* _First, uint* _Last, uint* _Dest)
     {
-        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-        return CopyBackward(_First, _Last, _Dest, tag);
+        return CopyBackward(_First, _Last, _Dest, default(std._Scalar_ptr_iterator_tag));
     }
 
     public static uint* UIntAllocate(uint _Count, uint* hint)
@@ -645,11 +641,10 @@ internal unsafe partial class Module
     /// </summary>
     public static void FillN(uint* _First, uint _Count, uint* _Val, std.UIntAllocator* allocator, std._Scalar_ptr_iterator_tag tag)
     {
-        uint* target = _First;
         for (uint remaining = _Count; remaining > 0u; remaining--)
         {
-            *target = *_Val;
-            target++;
+            *_First = *_Val;
+            _First++;
         }
     }
 
@@ -659,8 +654,7 @@ internal unsafe partial class Module
 
     public static uint* UninitializedCopy(uint* _First, uint* _Last, uint* _Dest, std.UIntAllocator* _Al)
     {
-        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-        return UninitializedCopy(_First, _Last, _Dest, _Al, tag);
+        return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Scalar_ptr_iterator_tag));
     }
 
     /// <summary>
@@ -794,22 +788,22 @@ internal unsafe partial class Module
     /// </summary>
     public static float cosf(float _X)
     {
-        return (float)Math.Cos((double)_X);
+        return (float)Math.Cos(_X);
     }
 
     public static float sinf(float _X)
     {
-        return (float)Math.Sin((double)_X);
+        return (float)Math.Sin(_X);
     }
 
     public static float cos(float _X)
     {
-        return (float)Math.Cos((double)_X);
+        return (float)Math.Cos(_X);
     }
 
     public static float sin(float _X)
     {
-        return (float)Math.Sin((double)_X);
+        return (float)Math.Sin(_X);
     }
 
     [SpecialName]
@@ -1150,12 +1144,12 @@ internal unsafe partial class Module
 
     public static float logf(float _X)
     {
-        return (float)Math.Log((double)_X);
+        return (float)Math.Log(_X);
     }
 
     public static float log(float _X)
     {
-        return (float)Math.Log((double)_X);
+        return (float)Math.Log(_X);
     }
 
     /// <summary>
@@ -1441,7 +1435,7 @@ internal unsafe partial class Module
         glViewport(0, 0, width, height);
         glMatrixMode(5889u);
         glLoadIdentity();
-        gluPerspective(45.0, (float)width / (float)height, 0.10000000149011612, 1000.0);
+        gluPerspective(45.0, (float)width / height, 0.10000000149011612, 1000.0);
         glMatrixMode(5888u);
         glLoadIdentity();
     }
@@ -1484,9 +1478,8 @@ internal unsafe partial class Module
     {
         int offset = index * 3;
         *pos = palette[offset];
-        offset = offset + 1;
-        pos[1] = palette[offset];
-        pos[2] = palette[offset + 1];
+        pos[1] = palette[offset + 1];
+        pos[2] = palette[offset + 2];
     }
 
     public static void OpenGLInitWindow(GENTS.OpenGL* self, bool fullscreen)
@@ -1618,13 +1611,12 @@ internal unsafe partial class Module
     public static GENTS.Matrix* MatrixConstruct(GENTS.Matrix* self, float* mt)
     {
         float* target = (float*)self;
-        float* values = mt;
         uint remaining = 16u;
         do
         {
-            *target = *values;
+            *target = *mt;
             target++;
-            values++;
+            mt++;
             remaining = remaining - 1u;
         }
         while (remaining > 0u);
@@ -2334,7 +2326,7 @@ internal unsafe partial class Module
 
     public static float tanf(float _X)
     {
-        return (float)Math.Tan((double)_X);
+        return (float)Math.Tan(_X);
     }
 
     [SpecialName]
@@ -2847,7 +2839,7 @@ internal unsafe partial class Module
     /// </summary>
     public static void Matrix4x4SetPerspective(MATRIX4X4* self, float fovy, float aspect, float n, float f)
     {
-        float top = (float)Math.Tan((double)(fovy * 0.017453292f * 0.5f)) * n;
+        float top = (float)Math.Tan(fovy * 0.017453292f * 0.5f) * n;
         float bottom = -top;
         Matrix4x4SetFrustum(self, bottom * aspect, top * aspect, bottom, top, n, f);
     }
@@ -2894,12 +2886,12 @@ internal unsafe partial class Module
 
     public static float sqrtf(float _X)
     {
-        return (float)Math.Sqrt((double)_X);
+        return (float)Math.Sqrt(_X);
     }
 
     public static float sqrt(float _X)
     {
-        return (float)Math.Sqrt((double)_X);
+        return (float)Math.Sqrt(_X);
     }
 
     /// <summary>
@@ -2929,7 +2921,7 @@ internal unsafe partial class Module
         float z = *(float*)((byte*)self + 8);
         float y = *(float*)((byte*)self + 4);
         float x = *(float*)self;
-        return (float)Math.Sqrt((double)(x * x + y * y + z * z));
+        return (float)Math.Sqrt(x * x + y * y + z * z);
     }
 
     public static VECTOR3D* Vector3DAdd(VECTOR3D* self, VECTOR3D* result, VECTOR3D* rhs)
@@ -3004,7 +2996,7 @@ internal unsafe partial class Module
         float z = *(float*)((byte*)self + 8);
         float y = *(float*)((byte*)self + 4);
         float x = *(float*)self;
-        float length = (float)Math.Sqrt((double)(x * x + y * y + z * z));
+        float length = (float)Math.Sqrt(x * x + y * y + z * z);
         if (length != 0.0f)
         {
             float inverse = 1.0f / length;
@@ -3066,7 +3058,7 @@ internal unsafe partial class Module
     {
         float y = *(float*)((byte*)self + 4);
         float x = *(float*)self;
-        return (float)Math.Sqrt((double)(x * x + y * y));
+        return (float)Math.Sqrt(x * x + y * y);
     }
 
     public static VECTOR2D* Vector2DMultiply(VECTOR2D* self, VECTOR2D* result, float rhs)
@@ -3084,7 +3076,7 @@ internal unsafe partial class Module
     {
         float y = *(float*)((byte*)self + 4);
         float x = *(float*)self;
-        float length = (float)Math.Sqrt((double)(x * x + y * y));
+        float length = (float)Math.Sqrt(x * x + y * y);
         if (length != 1.0f && length != 0.0f)
         {
             float inverse = 1.0f / length;
@@ -3117,7 +3109,7 @@ internal unsafe partial class Module
         float z = *(float*)((byte*)self + 8);
         float y = *(float*)((byte*)self + 4);
         float x = *(float*)self;
-        float length = (float)Math.Sqrt((double)(x * x + y * y + z * z));
+        float length = (float)Math.Sqrt(x * x + y * y + z * z);
         if (length != 1.0f && length != 0.0f)
         {
             float inverse = 1.0f / length;
